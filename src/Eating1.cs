@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class Eating1 : MonoBehaviour
+{
+	GameObject times;
+	timer1 obj;
+	void Start()
+	{
+		times = GameObject.Find ("Time");
+		// Needs an object named "Time" carrying timer1 in the scene.
+		obj = times.GetComponent<timer1>();
+	}
+	void OnTriggerEnter2D(Collider2D col)//destroys food on colliding
+	{
+		if(col.gameObject == GameObject.Find("Mouse"))
+		{
+			
+			
+			Destroy(gameObject);
+			// Each cheese is worth 10 points and adds time to the survival clock.
+			Score.points = Score.points + 10;
+			obj.addtime ();
+		
+			}
+		}
+}

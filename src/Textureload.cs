@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class Textureload : MonoBehaviour {
+public TextAsset imageAsset;
+public void Awake()
+ {
+ 	print (imageAsset);
+ // LoadImage replaces these dimensions with the image's own size.
+ Texture2D rends = new Texture2D(1600,900);
+rends.LoadImage (imageAsset.bytes);
+GetComponent<Renderer>().material.mainTexture = rends;
+ }
+}
