@@ -307,15 +307,16 @@ namespace UnityEngine
 	// ints kept in PlayerPrefs.txt in the working folder, a key and a value a line
 	public static class PlayerPrefs
 	{
+		const string file = "PlayerPrefs.txt";
 		static Dictionary<string, int> values;
-		static Dictionary<string, int> Values => values ??= File.Exists("PlayerPrefs.txt")
-			? File.ReadLines("PlayerPrefs.txt").Select(l => l.Split('\t')).ToDictionary(p => p[0], p => int.Parse(p[1]))
+		static Dictionary<string, int> Values => values ??= File.Exists(file)
+			? File.ReadLines(file).Select(l => l.Split('\t')).ToDictionary(p => p[0], p => int.Parse(p[1]))
 			: new();
 
 		public static bool HasKey(string key) => Values.ContainsKey(key);
 		public static int GetInt(string key) => Values.GetValueOrDefault(key);
 		public static void SetInt(string key, int value) => Values[key] = value;
-		public static void Save() => File.WriteAllLines("PlayerPrefs.txt", Values.Select(p => p.Key + "\t" + p.Value));
+		public static void Save() => File.WriteAllLines(file, Values.Select(p => p.Key + "\t" + p.Value));
 	}
 }
 
