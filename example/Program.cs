@@ -1,4 +1,4 @@
-// The start: plays the engine's part for one survival round, a line of standard input a second.
+// The start: plays the engine's part for one survival round, a line of input a second.
 using System;
 using System.IO;
 using System.Linq;

@@ -4,8 +4,11 @@ public class DontDestroy : MonoBehaviour
 {
 	void Awake()//dont destroys on load
 	{
-		// Keeps this object alive across scene loads; duplicates pile up on re-entry.
-		DontDestroyOnLoad(this);
+		// Keeps one copy of this object alive across scene loads.
+		if (GameObject.Find (name) != gameObject)
+			Destroy (gameObject);
+		else
+			DontDestroyOnLoad(this);
 
 	}
 }

@@ -9,13 +9,14 @@ public class backbutton : MonoBehaviour
 	{
 		if(Input.GetKeyDown(KeyCode.Escape))
 		{
-			// The first Escape shows an ad; a second one quits.
+			// The first Escape shows an ad if one is ready; a second one quits.
 			if (pressed == true)
 				Application.Quit ();
-			else if (Advertisement.IsReady ())
+			else
 			{
 				pressed = true;
-				Advertisement.Show ();
+				if (Advertisement.IsReady ())
+					Advertisement.Show ();
 			}
 		}
 	}

@@ -17,7 +17,6 @@ namespace UnityEngine
 
 		static List<T> Live<T>() => scene.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<T>()).ToList();
 
-		// plays one frame
 		public static void Step(float seconds)
 		{
 			Time.deltaTime = seconds * Time.timeScale;
@@ -25,11 +24,8 @@ namespace UnityEngine
 			var live = Live<MonoBehaviour>();
 			var fresh = live.Where(b => !b.started).ToList();
 			fresh.ForEach(b => b.Send("Awake"));
-			foreach (var b in fresh)
-			{
-				b.started = true;
-				b.Send("Start");
-			}
+			fresh.ForEach(b => b.started = true);
+			fresh.ForEach(b => b.Send("Start"));
 			foreach (var b in live.Where(b => b.enabled))
 				b.Send("Update");
 			// circles that start to overlap
@@ -79,7 +75,7 @@ namespace UnityEngine
 			var copy = new GameObject(original.name + "(Clone)");
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			foreach (var c in original.components.Where(c => !(c is Transform)))
+			foreach (var c in original.components.Where(c => c is not Transform))
 				copy.Attach((Component)c.MemberwiseClone());
 			return copy;
 		}
@@ -207,7 +203,6 @@ namespace UnityEngine
 	{
 		public Texture2D(int width, int height) => (this.width, this.height) = (width, height);
 
-		// reads the image and takes its size
 		public bool LoadImage(byte[] data)
 		{
 			var image = StbImageSharp.ImageResult.FromMemory(data);
@@ -254,7 +249,6 @@ namespace UnityEngine
 		public float x, y, z, w;
 		public static Quaternion identity = new() { w = 1 };
 
-		// a turn of angle degrees about axis
 		public static Quaternion AngleAxis(float angle, Vector3 axis)
 		{
 			float s = MathF.Sin(angle * MathF.PI / 360);
@@ -304,7 +298,7 @@ namespace UnityEngine
 		public static void Quit() => quitRequested = true;
 	}
 
-	// ints kept in PlayerPrefs.txt in the working folder, a key and a value a line
+	// ints kept in PlayerPrefs.txt, a key and a value a line
 	public static class PlayerPrefs
 	{
 		const string file = "PlayerPrefs.txt";
@@ -340,14 +334,15 @@ namespace UnityEngine.SceneManagement
 	}
 }
 
-// A plain stand-in for the ad service: always ready, it counts the ads shown.
+// A plain stand-in for the ad service: ready unless set offline, it counts ads shown.
 namespace UnityEngine.Advertisements
 {
 	public static class Advertisement
 	{
 		public static int shown;
+		public static bool ready = true;
 
-		public static bool IsReady() => true;
+		public static bool IsReady() => ready;
 		public static void Show() => shown++;
 	}
 }

@@ -8,7 +8,7 @@ using static UnityEngine.Engine;
 using static UnityEngine.SceneManagement.SceneManager;
 using static Xunit.Assert;
 
-// The engine's state is static, so each test starts from an emptied scene.
+// The engine is static, so each test starts from an empty scene.
 public class GameTests
 {
 	public GameTests()
@@ -40,7 +40,7 @@ public class GameTests
 	[Fact]
 	public void ClassicLevel()
 	{
-		var food = new GameObject("Food").AddComponent<Win>().transform;
+		var food = Make<Win>("Food").transform;
 		Make<Eating, Collider2D>("Piece").transform.parent = food;
 		Make<Collider2D>("Mouse");
 		var clock = Make<timer, Text>("Clock");
@@ -138,15 +138,20 @@ public class GameTests
 		Equal("Level 2", loadedScene);
 
 		int ads = Advertisement.shown;
-		Make<backbutton>("Back");
-		for (int i = 0; i < 2; i++)
+		foreach (bool ready in new[] { false, true })
 		{
-			Input.keysDown.Add(KeyCode.Escape);
-			Step(1);
-			True(Advertisement.shown == ads + 1 && Application.quitRequested == (i == 1));
+			Advertisement.ready = ready;
+			Make<backbutton>("Back");
+			for (int i = 0; i < 2; i++)
+			{
+				Input.keysDown.Add(KeyCode.Escape);
+				Step(1);
+				True(Advertisement.shown - ads == (ready ? 1 : 0) && Application.quitRequested == (i == 1));
+			}
+			GameObject.Find("Back").SetActive(false);
+			Application.quitRequested = false;
 		}
-		Application.quitRequested = false;
-		new GameObject("Menu").AddComponent<nopauseman>().Exit();
+		Make<nopauseman>("Menu").Exit();
 		True(Application.quitRequested && Advertisement.shown == ads + 2);
 	}
 
@@ -163,9 +168,12 @@ public class GameTests
 		True(music.enabled);
 		LoadScene("Level");
 		Step(1);
-		NotNull(GameObject.Find("Game Music"));
 		NotNull(GameObject.Find("Keeper"));
 		Null(GameObject.Find("Music Button"));
+		Make<DontDestroy>("Game Music");
+		Step(1);
+		music.gameObject.SetActive(false);
+		Null(GameObject.Find("Game Music"));
 	}
 
 	[Fact]
