@@ -141,14 +141,14 @@ public class GameTests
 		foreach (bool ready in new[] { false, true })
 		{
 			Advertisement.ready = ready;
-			Make<backbutton>("Back");
+			var back = Make<backbutton>("Back");
 			for (int i = 0; i < 2; i++)
 			{
 				Input.keysDown.Add(KeyCode.Escape);
 				Step(1);
 				True(Advertisement.shown - ads == (ready ? 1 : 0) && Application.quitRequested == (i == 1));
 			}
-			GameObject.Find("Back").SetActive(false);
+			back.gameObject.SetActive(false);
 			Application.quitRequested = false;
 		}
 		Make<nopauseman>("Menu").Exit();
