@@ -3,7 +3,6 @@ using UnityEngine.UI;
 
 public class DisplayScore : MonoBehaviour
 {
-	int time;
 	Text tex;
 	// Use this for initialization
 	void Start ()
@@ -16,8 +15,7 @@ public class DisplayScore : MonoBehaviour
 	void Update ()
 	{
 		// Reads the shared static every frame so eating updates the display live.
-		time = Score.points;
-		tex.text = "Score:" + time;
+		tex.text = "Score:" + Score.points;
 
 	}
 }

@@ -2,13 +2,11 @@ using UnityEngine;
 
 public class Eating1 : MonoBehaviour
 {
-	GameObject times;
 	timer1 obj;
 	void Start()
 	{
-		times = GameObject.Find ("Time");
 		// Needs an object named "Time" carrying timer1 in the scene.
-		obj = times.GetComponent<timer1>();
+		obj = GameObject.Find ("Time").GetComponent<timer1>();
 	}
 	void OnTriggerEnter2D(Collider2D col)//destroys food on colliding
 	{

@@ -29,14 +29,14 @@ public class LevelMgr : MonoBehaviour
 		{
 			Time.timeScale=1;
 			paused = false;
-			pausemenu.gameObject.SetActive(false);
+			pausemenu.SetActive(false);
 			
 		}
 		else
 		{
 			Time.timeScale=0;
 			paused = true;
-			pausemenu.gameObject.SetActive(true);
+			pausemenu.SetActive(true);
 		}
 		
 	}

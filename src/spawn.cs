@@ -14,9 +14,8 @@ public class spawn : MonoBehaviour
 			{
 				x = Random.Range (-8f,8f);//randomising for random spawn
 				y = Random.Range(-4.5f,4.5f);
-				Vector3 temp = new Vector3(x,y,0);
 				GameObject item;
-				item = Instantiate(cheese,temp,Quaternion.identity) as GameObject;
+				item = Instantiate(cheese,new Vector3(x,y,0),Quaternion.identity);
 				item.transform.parent = obj;
 			}
 	}
