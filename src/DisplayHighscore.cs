@@ -3,26 +3,26 @@ using UnityEngine.UI;
 
 public class DisplayHighscore : MonoBehaviour
 {
-	int time;
+	int score;
 	Text tex;
-	int runrun;
+	int highscore;
 	// Use this for initialization
 	void Start ()
 	{
 		Score.survival = false;
 		tex = GetComponent<Text>();
-		time = Score.points;
+		score = Score.points;
 		if (PlayerPrefs.HasKey("Runrun")){
-				runrun = PlayerPrefs.GetInt("Runrun");
+				highscore = PlayerPrefs.GetInt("Runrun");
 			}
-			// runrun stays 0 when no key exists, so any positive score sets it.
-			if (time > runrun){
-				PlayerPrefs.SetInt("Runrun", time);
+			// highscore stays 0 when no key exists, so any positive score sets it.
+			if (score > highscore){
+				PlayerPrefs.SetInt("Runrun", score);
 					PlayerPrefs.Save();
 			}
 
 			// Shows the value read before this save, not the new score.
-			tex.text = "Previous HighScore:" + runrun;
+			tex.text = "Previous HighScore:" + highscore;
 	}
 
 }

@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class Eating1 : MonoBehaviour
 {
-	timer1 obj;
+	timer1 clock;
 	void Start()
 	{
 		// Needs an object named "Time" carrying timer1 in the scene.
-		obj = GameObject.Find ("Time").GetComponent<timer1>();
+		clock = GameObject.Find ("Time").GetComponent<timer1>();
 	}
 	void OnTriggerEnter2D(Collider2D col)//destroys food on colliding
 	{
@@ -17,7 +17,7 @@ public class Eating1 : MonoBehaviour
 			Destroy(gameObject);
 			// Each cheese is worth 10 points and adds time to the survival clock.
 			Score.points = Score.points + 10;
-			obj.addtime ();
+			clock.addtime ();
 		
 			}
 		}

@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class MouseControl : MonoBehaviour
 {
-	Vector3 initialpos;
+	Vector3 lastpos;
 	Vector3 touchpos;
 	float speed;
 	// Use this for initialization
 	void Start ()//resetting
 	{
 	
-		initialpos = transform.position;
+		lastpos = transform.position;
 		speed = 5.0f;
 	}
 	
@@ -27,10 +27,10 @@ public class MouseControl : MonoBehaviour
 		transform.position = Vector2.MoveTowards(transform.position, touchpos, speed * Time.deltaTime);
 		// Facing is taken from the previous position toward the touch, then converted from radians
 		// to degrees.
-		Vector3 direction = initialpos - touchpos;
+		Vector3 direction = lastpos - touchpos;
 		float rotangle = Mathf.Atan2(direction.y,direction.x) * 180 / Mathf.PI;
 		transform.rotation = Quaternion.AngleAxis(rotangle, Vector3.forward);
 		// Stores this frame's position so the next rotation uses it.
-		initialpos = transform.position;
+		lastpos = transform.position;
 	}
 }

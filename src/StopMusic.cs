@@ -2,22 +2,22 @@ using UnityEngine;
 
 public class StopMusic : MonoBehaviour
 {
-	GameObject stop;
+	GameObject music;
 	// Use this for initialization
 	void Start ()
 	{
 		// Needs a persistent object named "Game Music" with an AudioSource.
-		stop = GameObject.Find ("Game Music");
+		music = GameObject.Find ("Game Music");
 		
 	}
 	
 	public void startmusic()//starting music
 	{
-		stop.GetComponent<AudioSource>().enabled=true;
+		music.GetComponent<AudioSource>().enabled=true;
 		
 	}
 	public void stopsmusic()//stopping music
 	{
-		stop.GetComponent<AudioSource>().enabled=false;
+		music.GetComponent<AudioSource>().enabled=false;
 	}
 }

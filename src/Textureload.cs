@@ -6,8 +6,8 @@ public void Awake()
  {
  	print (imageAsset);
  // LoadImage replaces these dimensions with the image's own size.
- Texture2D rends = new Texture2D(1600,900);
-rends.LoadImage (imageAsset.bytes);
-GetComponent<Renderer>().material.mainTexture = rends;
+ Texture2D texture = new Texture2D(1600,900);
+texture.LoadImage (imageAsset.bytes);
+GetComponent<Renderer>().material.mainTexture = texture;
  }
 }
