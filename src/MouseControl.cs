@@ -28,7 +28,7 @@ public class MouseControl : MonoBehaviour
 		// Facing is taken from the previous position toward the touch, then converted from radians
 		// to degrees.
 		Vector3 direction = lastpos - touchpos;
-		float rotangle = Mathf.Atan2(direction.y,direction.x) * 180 / Mathf.PI;
+		float rotangle = Mathf.Atan2(direction.y,direction.x) * Mathf.Rad2Deg;
 		transform.rotation = Quaternion.AngleAxis(rotangle, Vector3.forward);
 		// Stores this frame's position so the next rotation uses it.
 		lastpos = transform.position;
