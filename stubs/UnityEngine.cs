@@ -24,8 +24,11 @@ namespace UnityEngine
 			var live = Live<MonoBehaviour>();
 			var fresh = live.Where(b => !b.started).ToList();
 			fresh.ForEach(b => b.Send("Awake"));
-			fresh.ForEach(b => b.started = true);
-			fresh.ForEach(b => b.Send("Start"));
+			foreach (var b in fresh)
+			{
+				b.started = true;
+				b.Send("Start");
+			}
 			foreach (var b in live.Where(b => b.enabled))
 				b.Send("Update");
 			// circles that start to overlap
